@@ -1,0 +1,9 @@
+using UnityEngine.SceneManagement;
+
+public static class FadeOut
+{
+	public static void LoadScene(string scene)
+	{
+		SceneManager.LoadScene(scene);
+	}
+}

@@ -1,0 +1,5 @@
+public enum THEME
+{
+	WHITE,
+	BLACK
+}
