@@ -12,8 +12,9 @@ public class PanelTests
 	public PanelTests()
 	{
 		PlayerPrefs.DeleteAll();
-		(OtDData.Level, OtDData.TouchEnabled, OtDData.IsPaused) = (0, true, false);
+		(OtDData.Level, OtDData.TouchEnabled, OtDData.IsPaused, OtDData.IsLanguage, OtDData.Theme) = (0, true, false, false, THEME.WHITE);
 		LocalizationManager.CurrentLanguage = "English";
+		SceneManager.LoadScene(null);
 		panels = MenuScene.Build();
 	}
 
